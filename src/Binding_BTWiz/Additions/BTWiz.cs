@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using Android.Content;
-using Android.OS;
 using Android.Runtime;
-using Android.Util;
 using Android.Bluetooth;
-using Android.Graphics;
 using Java.Lang;
 using Java.Util;
 

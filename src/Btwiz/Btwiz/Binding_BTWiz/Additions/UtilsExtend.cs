@@ -91,16 +91,6 @@ namespace Com.Btwiz.Library
 		}
 	}
 
-	[Register("com/btwiz/library/IAcceptListener", "", "Com.Btwiz.Library.IAcceptListenerInvoker")]
-	public interface IAcceptListener : IJavaObject, IDisposable
-	{
-		[Register("onError", "(Ljava/lang/Exception;Ljava/lang/String;)V", "GetOnError_Ljava_lang_Exception_Ljava_lang_String_Handler:Com.Btwiz.Library.IAcceptListenerInvoker, Binding_BTWiz")]
-		void OnError(Java.Lang.Exception e, string message);
-
-		[Register("onNewConnectionAccepted", "(Lcom/btwiz/library/BTSocket;)V", "GetOnNewConnectionAccepted_Lcom_btwiz_library_BTSocket_Handler:Com.Btwiz.Library.IAcceptListenerInvoker, Binding_BTWiz")]
-		void OnNewConnectionAccepted(BTSocket btConnection);
-	}
-
 	[Register("com/btwiz/library/IConnectListener", "", "Com.Btwiz.Library.IConnectListenerInvoker")]
 	public interface IConnectListener : IJavaObject, IDisposable
 	{
@@ -139,7 +129,7 @@ namespace Com.Btwiz.Library
 	}
 
 	[Register("com/btwiz/library/IFindAndCompareListener", "", "Com.Btwiz.Library.IFindAndCompareListenerInvoker")]
-	public interface IFindAndCompareListener : IJavaObject, IDisposable
+	public partial interface IFindAndCompareListener : IJavaObject, IDisposable
 	{
 		IDeviceLookupListener LookupListener
 		{
@@ -152,7 +142,7 @@ namespace Com.Btwiz.Library
 	}
 
 	[Register("com/btwiz/library/IReadListener", "", "Com.Btwiz.Library.IReadListenerInvoker")]
-	public interface IReadListener : IJavaObject, IDisposable
+	public partial interface IReadListener : IJavaObject, IDisposable
 	{
 		[Register("onError", "(ILjava/io/IOException;)V", "GetOnError_ILjava_io_IOException_Handler:Com.Btwiz.Library.IReadListenerInvoker, Binding_BTWiz")]
 		void OnError(int bytesRead, Java.IO.IOException e);
@@ -162,7 +152,7 @@ namespace Com.Btwiz.Library
 	}
 
 	[Register("com/btwiz/library/IWriteListener", "", "Com.Btwiz.Library.IWriteListenerInvoker")]
-	public interface IWriteListener : IJavaObject, IDisposable
+	public partial interface IWriteListener : IJavaObject, IDisposable
 	{
 		[Register("onError", "(Ljava/io/IOException;)V", "GetOnError_Ljava_io_IOException_Handler:Com.Btwiz.Library.IWriteListenerInvoker, Binding_BTWiz")]
 		void OnError(Java.IO.IOException e);
