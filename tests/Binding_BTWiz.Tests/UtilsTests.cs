@@ -1,13 +1,12 @@
 using System;
-using System.Threading;
+using System.Diagnostics;
 using Com.Btwiz.Library;
 using Xunit;
 
-[assembly: CollectionBehavior (DisableTestParallelization = true)]
-
 namespace Binding_BTWiz.Tests
 {
-	public class UtilsTests
+	// J4 (class names), J11, J12
+	public class UtilsTests : RadioTest
 	{
 		[Fact]
 		public void MajorToStringNamesTheClassesJavaComputes ()
@@ -15,6 +14,32 @@ namespace Binding_BTWiz.Tests
 			Assert.Equal ("PHONE", Utils.MajorToString (0x0200));
 			Assert.Equal ("COMPUTER", Utils.MajorToString (0x0100));
 			Assert.Equal ("UNKNOWN", Utils.MajorToString (0x7777));
+		}
+
+		[Fact]
+		public void UtilitiesAnswerFromJava ()
+		{
+			Assert.Equal (19, Utils.ApiVersion);
+			var watch = Stopwatch.StartNew ();
+			Utils.Sleep (100);
+			Assert.True (watch.ElapsedMilliseconds >= 100);
+			Utils.AssertNotUIThread ();
+		}
+
+		[Fact]
+		public void AssertNotUIThreadRefusesTheMainThread ()
+		{
+			Assert.ThrowsAny<Java.Lang.Exception> (() => OnUiThread (Utils.AssertNotUIThread));
+		}
+
+		[Fact]
+		public void PermissionsFollowWhatTheAppWasGranted ()
+		{
+			Assert.True (PermissionValidator.BasicPermissionIsSet (Ctx));
+			Assert.True (PermissionValidator.AdminPermissionIsSet (Ctx));
+			SetProperty ("btstub.denied", "android.permission.BLUETOOTH_ADMIN");
+			Assert.True (PermissionValidator.BasicPermissionIsSet (Ctx));
+			Assert.False (PermissionValidator.AdminPermissionIsSet (Ctx));
 		}
 	}
 }

@@ -1,0 +1,5 @@
+// Stand-in for Android's android.os.Parcelable: what an intent extra may hold.
+package android.os;
+
+public interface Parcelable {
+}
