@@ -212,6 +212,25 @@ namespace Android.Runtime
 			return text;
 		}
 
+		public static IntPtr NewArray (byte [] bytes)
+		{
+			if (bytes == null)
+				return IntPtr.Zero;
+			IntPtr* f = Fn (out IntPtr env);
+			IntPtr array = Checked (((delegate* unmanaged<IntPtr, int, IntPtr>) f [176]) (env, bytes.Length));
+			fixed (byte* p = bytes)
+				((delegate* unmanaged<IntPtr, IntPtr, int, int, byte*, void>) f [208]) (env, array, 0, bytes.Length, p);
+			return array;
+		}
+
+		public static void CopyArray (IntPtr src, byte [] dest)
+		{
+			IntPtr* f = Fn (out IntPtr env);
+			fixed (byte* p = dest)
+				((delegate* unmanaged<IntPtr, IntPtr, int, int, byte*, void>) f [200]) (env, src, 0, Math.Min (dest.Length, GetArrayLength (src)), p);
+			Check ();
+		}
+
 		internal static int GetArrayLength (IntPtr array) { IntPtr* f = Fn (out IntPtr env); return ((delegate* unmanaged<IntPtr, IntPtr, int>) f [171]) (env, array); }
 		internal static IntPtr GetObjectArrayElement (IntPtr array, int index) { IntPtr* f = Fn (out IntPtr env); return Checked (((delegate* unmanaged<IntPtr, IntPtr, int, IntPtr>) f [173]) (env, array, index)); }
 

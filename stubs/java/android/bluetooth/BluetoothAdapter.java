@@ -45,27 +45,32 @@ public final class BluetoothAdapter {
         return bonded;
     }
 
-    public synchronized boolean startDiscovery() {
+    /** A cancelled discovery that is still ending sends its finished broadcast before a new one starts. */
+    public boolean startDiscovery() {
         if (!isEnabled())
             return false;
-        cancelDiscovery();
-        Thread previous = lastDiscovery;
-        Thread t = new Thread(() -> discover(previous), "bluetooth discovery");
-        discovery = t;
-        lastDiscovery = t;
-        t.setDaemon(true);
-        t.start();
+        Thread previous;
+        synchronized (this) {
+            previous = lastDiscovery;
+            discovery = null;
+        }
+        try {
+            if (previous != null && previous != Thread.currentThread())
+                previous.join(2000);
+        } catch (InterruptedException e) {
+            return false;
+        }
+        synchronized (this) {
+            Thread t = new Thread(this::discover, "bluetooth discovery");
+            discovery = t;
+            lastDiscovery = t;
+            t.setDaemon(true);
+            t.start();
+        }
         return true;
     }
 
-    /** A cancelled discovery that is still ending sends its finished broadcast before this one starts. */
-    private void discover(Thread previous) {
-        try {
-            if (previous != null)
-                previous.join();
-        } catch (InterruptedException e) {
-            return;
-        }
+    private void discover() {
         Context.sendSystemBroadcast(new Intent(ACTION_DISCOVERY_STARTED));
         for (BluetoothDevice d : BluetoothDevice.inRange()) {
             try {

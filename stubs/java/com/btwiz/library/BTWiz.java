@@ -21,7 +21,7 @@ import java.util.UUID;
 
 public class BTWiz {
     private static final UUID SPP = UUID.fromString("00001101-0000-1000-8000-00805F9B34FB");
-    private static BluetoothAdapter adapter;
+    private static volatile BluetoothAdapter adapter;
     private static UUID appUuid = UUID.randomUUID();
     private static final ArrayList<BluetoothDevice> discovered = new ArrayList<>();
     private static final List<BTSocket> openSockets = new ArrayList<>();
@@ -40,10 +40,11 @@ public class BTWiz {
             throw new DeviceNotSupportBluetooth();
     }
 
-    private static synchronized BluetoothAdapter adapter() {
-        if (adapter == null)
+    private static BluetoothAdapter adapter() {
+        BluetoothAdapter a = adapter;
+        if (a == null)
             throw new IllegalStateException("BTWiz.init(Context) was not called");
-        return adapter;
+        return a;
     }
 
     public static boolean isEnabled(Context context) throws DeviceNotSupportBluetooth {
@@ -51,7 +52,7 @@ public class BTWiz {
         return adapter().isEnabled();
     }
 
-    public static synchronized BluetoothAdapter getBluetoothAdapter() {
+    public static BluetoothAdapter getBluetoothAdapter() {
         return adapter;
     }
 
@@ -155,22 +156,24 @@ public class BTWiz {
         return startDiscoveryAsync(context, onFinished, null);
     }
 
-    public static synchronized boolean startDiscoveryAsync(Context context, Runnable onFinished, IDeviceLookupListener listener) {
+    public static boolean startDiscoveryAsync(Context context, Runnable onFinished, IDeviceLookupListener listener) {
         BluetoothAdapter a = adapter();
         if (!a.isEnabled())
             return false;
-        if (discovery != null)
-            stopDiscovery(context);
-        synchronized (discovered) {
-            discovered.clear();
-        }
         Discovery d = new Discovery(onFinished, listener);
-        IntentFilter filter = new IntentFilter(BluetoothAdapter.ACTION_DISCOVERY_STARTED);
-        filter.addAction(BluetoothDevice.ACTION_FOUND);
-        filter.addAction(BluetoothAdapter.ACTION_DISCOVERY_FINISHED);
-        context.registerReceiver(d, filter);
-        discovery = d;
-        discoveryStatus = DiscoveryStatus.STARTED;
+        synchronized (BTWiz.class) {
+            if (discovery != null)
+                stopDiscovery(context);
+            synchronized (discovered) {
+                discovered.clear();
+            }
+            IntentFilter filter = new IntentFilter(BluetoothAdapter.ACTION_DISCOVERY_STARTED);
+            filter.addAction(BluetoothDevice.ACTION_FOUND);
+            filter.addAction(BluetoothAdapter.ACTION_DISCOVERY_FINISHED);
+            context.registerReceiver(d, filter);
+            discovery = d;
+            discoveryStatus = DiscoveryStatus.STARTED;
+        }
         if (!a.startDiscovery()) {
             d.end(context);
             return false;
