@@ -64,8 +64,8 @@ namespace Android.Runtime
 			IntPtr cls = JNIEnv.FindClass ("java/util/ArrayList");
 			IntPtr list = JNIEnv.NewObject (cls, JNIEnv.GetMethodID (cls, "<init>", "()V"), null);
 			IntPtr add = JNIEnv.GetMethodID (cls, "add", "(Ljava/lang/Object;)Z");
+			JValue* args = stackalloc JValue [1];
 			foreach (T item in items) {
-				JValue* args = stackalloc JValue [1];
 				args [0] = new JValue ((IJavaObject) item);
 				JNIEnv.CallBooleanMethod (list, add, args);
 			}
