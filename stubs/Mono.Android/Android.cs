@@ -16,14 +16,7 @@ namespace Android.Content
 	{
 		protected Intent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
-		public string Action {
-			get {
-				IntPtr cls = JNIEnv.GetObjectClass (Handle);
-				IntPtr id = JNIEnv.GetMethodID (cls, "getAction", "()Ljava/lang/String;");
-				JNIEnv.DeleteLocalRef (cls);
-				return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id), JniHandleOwnership.TransferLocalRef);
-			}
-		}
+		public string Action => Java.Lang.JavaPeer.CallString (Handle, "getAction");
 
 		public unsafe int GetIntExtra (string name, int defaultValue)
 		{
@@ -80,17 +73,9 @@ namespace Android.Bluetooth
 	{
 		internal BluetoothDevice (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
-		string Text (string getter)
-		{
-			IntPtr cls = JNIEnv.GetObjectClass (Handle);
-			IntPtr id = JNIEnv.GetMethodID (cls, getter, "()Ljava/lang/String;");
-			JNIEnv.DeleteLocalRef (cls);
-			return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id), JniHandleOwnership.TransferLocalRef);
-		}
+		public string Name => Java.Lang.JavaPeer.CallString (Handle, "getName");
 
-		public string Name => Text ("getName");
-
-		public string Address => Text ("getAddress");
+		public string Address => Java.Lang.JavaPeer.CallString (Handle, "getAddress");
 	}
 
 	[Register ("android/bluetooth/BluetoothSocket", DoNotGenerateAcw = true)]

@@ -38,7 +38,7 @@ namespace Java.Lang
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject =>
 			GetObject<T> (handle, transfer);
 
-		public override string ToString () => JavaPeer.ToString (handle);
+		public override string ToString () => JavaPeer.CallString (handle, "toString");
 
 		public void Dispose ()
 		{
@@ -56,12 +56,13 @@ namespace Java.Lang
 
 	static class JavaPeer
 	{
-		internal static unsafe string ToString (IntPtr handle)
+		// Calls a Java method that takes nothing and returns a String.
+		internal static string CallString (IntPtr handle, string method)
 		{
 			if (handle == IntPtr.Zero)
-				return "null";
+				return null;
 			IntPtr cls = JNIEnv.GetObjectClass (handle);
-			IntPtr id = JNIEnv.GetMethodID (cls, "toString", "()Ljava/lang/String;");
+			IntPtr id = JNIEnv.GetMethodID (cls, method, "()Ljava/lang/String;");
 			JNIEnv.DeleteLocalRef (cls);
 			return JNIEnv.GetString (JNIEnv.CallObjectMethod (handle, id), JniHandleOwnership.TransferLocalRef);
 		}
@@ -88,16 +89,9 @@ namespace Java.Lang
 			handle = JavaBridge.Adopt (this, value, transfer);
 		}
 
-		public override unsafe string Message {
-			get {
-				IntPtr cls = JNIEnv.GetObjectClass (handle);
-				IntPtr id = JNIEnv.GetMethodID (cls, "getMessage", "()Ljava/lang/String;");
-				JNIEnv.DeleteLocalRef (cls);
-				return JNIEnv.GetString (JNIEnv.CallObjectMethod (handle, id), JniHandleOwnership.TransferLocalRef) ?? JavaPeer.ToString (handle);
-			}
-		}
+		public override string Message => JavaPeer.CallString (handle, "getMessage") ?? ToString ();
 
-		public override string ToString () => JavaPeer.ToString (handle);
+		public override string ToString () => JavaPeer.CallString (handle, "toString");
 
 		public void Dispose ()
 		{

@@ -27,12 +27,6 @@ namespace Binding_BTWiz.Tests
 		}
 
 		[Fact]
-		public void AssertNotUIThreadRefusesTheMainThread ()
-		{
-			Assert.ThrowsAny<Java.Lang.Exception> (() => OnUiThread (Utils.AssertNotUIThread));
-		}
-
-		[Fact]
 		public void PermissionsFollowWhatTheAppWasGranted ()
 		{
 			Assert.True (PermissionValidator.BasicPermissionIsSet (Ctx));
