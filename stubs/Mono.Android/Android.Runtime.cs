@@ -125,7 +125,6 @@ namespace Android.Runtime
 		public static IntPtr NewGlobalRef (IntPtr handle) { IntPtr* f = Fn (out IntPtr env); return ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) f [21]) (env, handle); }
 		public static void DeleteGlobalRef (IntPtr handle) { IntPtr* f = Fn (out IntPtr env); if (handle != IntPtr.Zero) ((delegate* unmanaged<IntPtr, IntPtr, void>) f [22]) (env, handle); }
 		public static void DeleteLocalRef (IntPtr handle) { IntPtr* f = Fn (out IntPtr env); if (handle != IntPtr.Zero) ((delegate* unmanaged<IntPtr, IntPtr, void>) f [23]) (env, handle); }
-		internal static bool IsSameObject (IntPtr a, IntPtr b) { IntPtr* f = Fn (out IntPtr env); return ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, byte>) f [24]) (env, a, b) != 0; }
 		internal static IntPtr NewLocalRef (IntPtr handle) { IntPtr* f = Fn (out IntPtr env); return ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) f [25]) (env, handle); }
 		public static IntPtr GetObjectClass (IntPtr handle) { IntPtr* f = Fn (out IntPtr env); return ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) f [31]) (env, handle); }
 		public static bool IsInstanceOf (IntPtr handle, IntPtr cls) { IntPtr* f = Fn (out IntPtr env); return ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, byte>) f [32]) (env, handle, cls) != 0; }

@@ -37,20 +37,14 @@ namespace Com.Btwiz.Library
             IntPtr native_buffer = JNIEnv.NewGlobalRef(local_buffer);
             JNIEnv.DeleteLocalRef(local_buffer);
             var relay = new IReadListenerImplementor(this);
-            relay.OnSuccessHandler = (sender, e) =>
+            void Complete()
             {
                 JNIEnv.CopyArray(native_buffer, buffer);
                 JNIEnv.DeleteGlobalRef(native_buffer);
                 relay.Dispose();
-                listener.OnSuccess(e.P0);
-            };
-            relay.OnErrorHandler = (sender, e) =>
-            {
-                JNIEnv.CopyArray(native_buffer, buffer);
-                JNIEnv.DeleteGlobalRef(native_buffer);
-                relay.Dispose();
-                listener.OnError(e.P0, e.P1);
-            };
+            }
+            relay.OnSuccessHandler = (sender, e) => { Complete(); listener.OnSuccess(e.P0); };
+            relay.OnErrorHandler = (sender, e) => { Complete(); listener.OnError(e.P0, e.P1); };
             JValue[] __args = new JValue[] { new JValue(native_buffer), new JValue(relay) };
             JNIEnv.CallVoidMethod(this.Handle, id_readAsync_arrayB_Lcom_btwiz_library_IReadListener_, __args);
         }

@@ -94,10 +94,6 @@ public final class BluetoothAdapter {
         return true;
     }
 
-    public boolean isDiscovering() {
-        return discovery != null;
-    }
-
     public BluetoothServerSocket listenUsingRfcommWithServiceRecord(String name, UUID uuid) throws IOException {
         return new BluetoothServerSocket(uuid);
     }

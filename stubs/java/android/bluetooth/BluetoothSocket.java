@@ -32,14 +32,6 @@ public final class BluetoothSocket implements java.io.Closeable {
         socket = new Socket(InetAddress.getLoopbackAddress(), port);
     }
 
-    public boolean isConnected() {
-        return socket != null && socket.isConnected() && !socket.isClosed();
-    }
-
-    public BluetoothDevice getRemoteDevice() {
-        return device;
-    }
-
     public InputStream getInputStream() throws IOException {
         if (socket == null)
             throw new IOException("socket not connected");
