@@ -100,6 +100,6 @@ namespace BTWizExample
 		{
 		}
 
-		public void OnError (Java.IO.IOException e) => Console.WriteLine ("Write failed: " + e.Message);
+		public void OnError (Java.IO.IOException e) => server.Message.TrySetResult ("nothing, the write failed: " + e.Message);
 	}
 }
