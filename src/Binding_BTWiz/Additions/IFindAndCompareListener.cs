@@ -64,7 +64,7 @@ namespace Com.Btwiz.Library
         static IntPtr n_GetLookupListener(IntPtr jnienv, IntPtr native__this)
         {
             var __this = global::Java.Lang.Object.GetObject<IFindAndCompareListener>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            return JNIEnv.ToLocalJniHandle((IJavaObject)__this.LookupListener);
+            return JNIEnv.ToLocalJniHandle(__this.LookupListener);
         }
 
         IntPtr id_getLookupListener;

@@ -39,7 +39,7 @@ namespace Com.Btwiz.Library
         public IReadListenerImplementor(object sender) :
             base(JNIEnv.StartCreateInstance("mono/com/btwiz/library/IReadListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
         {
-            JNIEnv.FinishCreateInstance(((global::System.IntPtr)this.Handle), "()V");
+            JNIEnv.FinishCreateInstance(this.Handle, "()V");
             this.sender = sender;
         }
 

@@ -14,8 +14,7 @@ namespace Com.Btwiz.Library
             {
                 if (INSECURE_jfieldId == IntPtr.Zero)
                     INSECURE_jfieldId = JNIEnv.GetStaticFieldID(class_ref, "INSECURE", "Lcom/btwiz/library/SecureMode;");
-                IntPtr __ret = JNIEnv.GetStaticObjectField(class_ref, INSECURE_jfieldId);
-                return global::Java.Lang.Object.GetObject<SecureMode>(__ret, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<SecureMode>(JNIEnv.GetStaticObjectField(class_ref, INSECURE_jfieldId), JniHandleOwnership.TransferLocalRef);
             }
         }
 
@@ -27,8 +26,7 @@ namespace Com.Btwiz.Library
             {
                 if (SECURE_jfieldId == IntPtr.Zero)
                     SECURE_jfieldId = JNIEnv.GetStaticFieldID(class_ref, "SECURE", "Lcom/btwiz/library/SecureMode;");
-                IntPtr __ret = JNIEnv.GetStaticObjectField(class_ref, SECURE_jfieldId);
-                return global::Java.Lang.Object.GetObject<SecureMode>(__ret, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<SecureMode>(JNIEnv.GetStaticObjectField(class_ref, SECURE_jfieldId), JniHandleOwnership.TransferLocalRef);
             }
         }
 

@@ -26,7 +26,7 @@ namespace Com.Btwiz.Library
         public IWriteListenerImplementor(object sender) :
             base(JNIEnv.StartCreateInstance("mono/com/btwiz/library/IWriteListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
         {
-            JNIEnv.FinishCreateInstance(((global::System.IntPtr)this.Handle), "()V");
+            JNIEnv.FinishCreateInstance(this.Handle, "()V");
             this.sender = sender;
         }
 
