@@ -6,7 +6,6 @@ using Xunit;
 
 namespace Binding_BTWiz.Tests
 {
-	// J1, J2, J3, J4, J10
 	public class BTWizTests : RadioTest
 	{
 		public BTWizTests ()

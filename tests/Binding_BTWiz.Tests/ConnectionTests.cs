@@ -7,7 +7,6 @@ using Xunit;
 
 namespace Binding_BTWiz.Tests
 {
-	// J4 (a C# comparator), J6, J8, J9, J10
 	public class ConnectionTests : RadioTest
 	{
 		static readonly TimeSpan wait = TimeSpan.FromSeconds (10);

@@ -5,7 +5,6 @@ using Xunit;
 
 namespace Binding_BTWiz.Tests
 {
-	// J5, J7
 	public class DiscoveryTests : RadioTest
 	{
 		public DiscoveryTests ()

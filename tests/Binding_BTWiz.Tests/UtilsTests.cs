@@ -5,7 +5,6 @@ using Xunit;
 
 namespace Binding_BTWiz.Tests
 {
-	// J4 (class names), J11, J12
 	public class UtilsTests : RadioTest
 	{
 		[Fact]
